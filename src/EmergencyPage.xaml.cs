@@ -1,5 +1,4 @@
 namespace IxdeNo {
-	[global::Xamarin.Forms.Xaml.XamlFilePathAttribute("EmergencyPage.xaml")]
 	[global::Xamarin.Forms.Xaml.XamlCompilationAttribute(global::Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
 	public partial class EmergencyPage : global::Xamarin.Forms.ContentPage {
 		/// <summary>

@@ -8,5 +8,7 @@ namespace IxdeNo{
 			// Menu entries and the page types they open come from the XAML array.
 			InitializeComponent();
 		}
+
+		public ListView ListView => listView;
 	}
 }
