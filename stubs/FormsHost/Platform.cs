@@ -2,6 +2,7 @@
 // platform can be had here, so this plays the device's part of Xamarin.Forms for the real App.
 // Members that nothing calls throw NotSupportedException.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Reflection;
@@ -110,6 +111,16 @@ namespace FormsHost
             Shown?.SendDisappearing();
             Shown = page;
             page.SendAppearing();
+        }
+
+        // The text of the labels on an element and all it holds, as the screen shows them.
+        public static IEnumerable<string> Labels(Element element)
+        {
+            if (element is Label label)
+                yield return label.Text;
+            foreach (var child in ((IElementController)element).LogicalChildren)
+                foreach (var text in Labels(child))
+                    yield return text;
         }
     }
 }

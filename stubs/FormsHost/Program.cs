@@ -23,12 +23,5 @@ if (page is TabbedPage tabs)
     Console.WriteLine("Tabs: " + string.Join(" ", tabs.Children.Select(tab => tab == tabs.CurrentPage ? $"[{tab.Title}]" : tab.Title)));
     page = tabs.CurrentPage;
 }
-PrintLabels(page);
-
-static void PrintLabels(Element element)
-{
-    if (element is Label label)
-        Console.WriteLine("  " + label.Text);
-    foreach (var child in ((IElementController)element).LogicalChildren)
-        PrintLabels(child);
-}
+foreach (var text in Host.Labels(page))
+    Console.WriteLine("  " + text);
