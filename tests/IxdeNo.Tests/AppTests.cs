@@ -31,8 +31,9 @@ namespace IxdeNo.Tests
             return Host.Shown;
         }
 
-        static View View(string text) =>
-            ((StackLayout)((ContentPage)Host.Shown).Content).Children.Single(view => (view as Button)?.Text == text || view is Entry && text == "Name");
+        static Entry NameEntry => ((StackLayout)((ContentPage)Host.Shown).Content).Children.OfType<Entry>().Single();
+
+        static Button Button(string text) => ((StackLayout)((ContentPage)Host.Shown).Content).Children.OfType<Button>().Single(button => button.Text == text);
 
         static async Task Until(Func<bool> condition)
         {
@@ -84,18 +85,18 @@ namespace IxdeNo.Tests
             async Task Press(string button)
             {
                 var shown = list.ItemsSource;
-                ((Button)View(button)).SendClicked();
+                Button(button).SendClicked();
                 await Until(() => Host.Shown == notes && list.ItemsSource != shown);
             }
 
             ((IMenuItemController)notes.ToolbarItems.Single(item => item.Text == "+")).Activate();
-            ((Entry)View("Name")).Text = name;
+            NameEntry.Text = name;
             await Press("Save");
             Assert.Contains(name, Names());
 
             list.NotifyRowTapped(Array.IndexOf(Names(), name), null);
-            Assert.Equal(name, ((Entry)View("Name")).Text);
-            ((Entry)View("Name")).Text = edited;
+            Assert.Equal(name, NameEntry.Text);
+            NameEntry.Text = edited;
             await Press("Save");
             Assert.Contains(edited, Names());
             Assert.DoesNotContain(name, Names());
@@ -105,7 +106,7 @@ namespace IxdeNo.Tests
             Assert.DoesNotContain(edited, Names());
 
             ((IMenuItemController)notes.ToolbarItems.Single(item => item.Text == "+")).Activate();
-            ((Entry)View("Name")).Text = name;
+            NameEntry.Text = name;
             await Press("Cancel");
             Assert.DoesNotContain(name, Names());
         }
