@@ -1,6 +1,4 @@
 using System;
-using System.Xml.Serialization;
-using IxdeNo;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -14,12 +12,10 @@ namespace IxdeNo
             // Must run first, because it builds the tabs that Children indexes below.
             InitializeComponent();
 
-			DateTime dt = DateTime.Now;
-			int i = dt.Day;
-			i = int.Parse(i.ToString());
+			int day = DateTime.Now.Day;
 			// Only the day of month is checked, so any month matches. Day 16 opens tab 1, tab 0 is
 			// the fallback, and at least seven tabs must exist.
-			switch (i)
+			switch (day)
 			{
 				case 16:
 					CurrentPage = Children[1];
