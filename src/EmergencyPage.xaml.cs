@@ -1,6 +1,9 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
 namespace IxdeNo {
-	[global::Xamarin.Forms.Xaml.XamlCompilationAttribute(global::Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
-	public partial class EmergencyPage : global::Xamarin.Forms.ContentPage {
+	[XamlCompilation(XamlCompilationOptions.Compile)]
+	public partial class EmergencyPage : ContentPage {
 		/// <summary>
 		/// Builds the contact labels and separators from EmergencyPage.xaml; without it the page is
 		/// blank.

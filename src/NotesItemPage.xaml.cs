@@ -4,7 +4,7 @@ using Xamarin.Forms.Xaml;
 
 namespace IxdeNo
 {
-    [XamlCompilationAttribute(XamlCompilationOptions.Compile)]
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class NotesItemPage : ContentPage
     {
         public NotesItemPage()
